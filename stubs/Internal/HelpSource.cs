@@ -1,0 +1,10 @@
+// Working replacement of the framework, written from what src/ calls.
+namespace NationalInstruments.InstrumentFramework.Internal
+{
+    /// <summary>
+    /// Where a device's help comes from.
+    /// </summary>
+    public sealed class HelpSource
+    {
+    }
+}

@@ -1,0 +1,30 @@
+// Working replacement of the framework, written from what src/ calls.
+using System;
+
+namespace NationalInstruments.InstrumentFramework.Internal
+{
+    /// <summary>
+    /// A poll timer that queues poll work on a work sequencer, so polling runs only when sequences are run.
+    /// </summary>
+    public sealed class PollTimer : IPollTimer
+    {
+        private readonly IWorkSequencer _workSequencer;
+
+        private PollTimer(IWorkSequencer workSequencer)
+        {
+            _workSequencer = workSequencer;
+        }
+
+        public static IPollTimer CreateSynchronousPollTimer(IWorkSequencer workSequencer, RunModeInformation runModeInformation)
+        {
+            return new PollTimer(workSequencer);
+        }
+
+        #region IPollTimer Implementation
+        public void SchedulePoll(Action poll)
+        {
+            _workSequencer.QueueSequence(poll);
+        }
+        #endregion
+    }
+}
