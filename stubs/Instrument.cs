@@ -1,4 +1,4 @@
-// Working replacement of the framework: the instrument and its observers, written from what src/ calls.
+// Working replacement of the framework.
 using System;
 using System.Collections.Generic;
 using NationalInstruments.InstrumentFramework.Converters;
@@ -6,7 +6,7 @@ using NationalInstruments.InstrumentFramework.Converters;
 namespace NationalInstruments.InstrumentFramework
 {
     /// <summary>
-    /// An instrument: started, stopped and shut down through work it queues, reporting to its observers.
+    /// An instrument, run through the work it queues.
     /// </summary>
     public interface IInstrument
     {
@@ -37,7 +37,7 @@ namespace NationalInstruments.InstrumentFramework
     }
 
     /// <summary>
-    /// Told when an instrument has queued work and waits for it to run.
+    /// Told when an instrument waits for its queued work.
     /// </summary>
     public interface IInstrumentStateObserver
     {
@@ -61,7 +61,7 @@ namespace NationalInstruments.InstrumentFramework
     }
 
     /// <summary>
-    /// The states an instrument passes through; None until the first task.
+    /// An instrument's states; None until the first task.
     /// </summary>
     public enum InstrumentState
     {

@@ -1,8 +1,8 @@
-// Working replacement of the framework, written from what src/ calls.
+// Working replacement of the framework.
 namespace NationalInstruments.InstrumentFramework
 {
     /// <summary>
-    /// An instrument's notification collection: holds the last notification added until cleared.
+    /// Holds the last notification added until cleared.
     /// </summary>
     public sealed class InstrumentNotificationCollection : IInstrumentNotificationCollection
     {
@@ -11,7 +11,7 @@ namespace NationalInstruments.InstrumentFramework
         #region IInstrumentNotificationCollection Implementation
         public NotificationType NotificationType
         {
-            get { return _notification == null ? NotificationType.None : _notification.NotificationType; }
+            get { return _notification?.NotificationType ?? NotificationType.None; }
         }
 
         public string NotificationDescription

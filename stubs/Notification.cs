@@ -1,4 +1,4 @@
-// Working replacement of the framework, written from what src/ calls.
+// Working replacement of the framework.
 namespace NationalInstruments.InstrumentFramework
 {
     /// <summary>

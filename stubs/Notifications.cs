@@ -1,8 +1,8 @@
-// Working replacement of the framework: notifications, written from what src/ calls.
+// Working replacement of the framework.
 namespace NationalInstruments.InstrumentFramework
 {
     /// <summary>
-    /// Holds an instrument's notifications; NotificationType and NotificationDescription tell of the held one.
+    /// Holds an instrument's notifications.
     /// </summary>
     public interface IInstrumentNotificationCollection
     {
@@ -20,7 +20,7 @@ namespace NationalInstruments.InstrumentFramework
     }
 
     /// <summary>
-    /// A notification of some type, with a description.
+    /// A notification: its type and description.
     /// </summary>
     public interface INotification
     {
@@ -35,5 +35,12 @@ namespace NationalInstruments.InstrumentFramework
     {
         None,
         Error
+    }
+
+    /// <summary>
+    /// Identifies a notification.
+    /// </summary>
+    public enum NotificationIdentifier
+    {
     }
 }

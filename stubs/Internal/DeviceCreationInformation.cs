@@ -1,8 +1,8 @@
-// Working replacement of the framework, written from what src/ calls.
+// Working replacement of the framework.
 namespace NationalInstruments.InstrumentFramework.Internal
 {
     /// <summary>
-    /// Describes a device to create from its full description.
+    /// Describes a device to create in full.
     /// </summary>
     public sealed class DeviceCreationInformation : IDeviceCreationInformation
     {

@@ -1,10 +1,10 @@
-// Working replacement of the framework, written from what src/ calls.
+// Working replacement of the framework.
 using System.Collections.Generic;
 
 namespace NationalInstruments.InstrumentFramework.Internal
 {
     /// <summary>
-    /// Holds each device once, keeping only those whose product the driver factory has a driver for.
+    /// Holds each device once, if the driver factory has a driver for its product.
     /// </summary>
     public sealed class DeviceManager : IDeviceManager
     {

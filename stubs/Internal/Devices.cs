@@ -1,10 +1,10 @@
-// Working replacement of the framework: devices, written from what src/ calls.
+// Working replacement of the framework.
 using System.Collections.Generic;
 
 namespace NationalInstruments.InstrumentFramework.Internal
 {
     /// <summary>
-    /// What an instrument can do with its devices; Sources are the devices it can use.
+    /// The devices an instrument can use.
     /// </summary>
     public interface IDeviceCapabilities
     {
@@ -20,7 +20,7 @@ namespace NationalInstruments.InstrumentFramework.Internal
     }
 
     /// <summary>
-    /// Describes a device to create: its name and its product.
+    /// Describes a device to create.
     /// </summary>
     public interface IDeviceCreationInformation
     {
@@ -45,7 +45,7 @@ namespace NationalInstruments.InstrumentFramework.Internal
     }
 
     /// <summary>
-    /// The ways a device synchronizes with others.
+    /// How a device synchronizes.
     /// </summary>
     public enum SyncTypes
     {
@@ -53,7 +53,7 @@ namespace NationalInstruments.InstrumentFramework.Internal
     }
 
     /// <summary>
-    /// The synchronization domains a device can belong to.
+    /// A device's synchronization domain.
     /// </summary>
     public enum SyncDomain
     {

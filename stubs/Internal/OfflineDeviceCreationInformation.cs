@@ -1,8 +1,8 @@
-// Working replacement of the framework, written from what src/ calls.
+// Working replacement of the framework.
 namespace NationalInstruments.InstrumentFramework.Internal
 {
     /// <summary>
-    /// Describes a device to create that is not connected, such as a simulated one.
+    /// Describes a device to create that is offline, such as a simulated one.
     /// </summary>
     public sealed class OfflineDeviceCreationInformation : IDeviceCreationInformation
     {

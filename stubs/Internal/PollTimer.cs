@@ -1,10 +1,10 @@
-// Working replacement of the framework, written from what src/ calls.
+// Working replacement of the framework.
 using System;
 
 namespace NationalInstruments.InstrumentFramework.Internal
 {
     /// <summary>
-    /// A poll timer that queues poll work on a work sequencer, so polling runs only when sequences are run.
+    /// A poll timer that queues poll work on a work sequencer.
     /// </summary>
     public sealed class PollTimer : IPollTimer
     {

@@ -1,4 +1,4 @@
-// Working replacement of the framework: sequencing, written from what src/ calls.
+// Working replacement of the framework.
 using System;
 
 namespace NationalInstruments.InstrumentFramework.Internal

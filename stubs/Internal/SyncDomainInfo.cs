@@ -1,8 +1,8 @@
-// Working replacement of the framework, written from what src/ calls.
+// Working replacement of the framework.
 namespace NationalInstruments.InstrumentFramework.Internal
 {
     /// <summary>
-    /// How a device synchronizes, and in which domain.
+    /// How and where a device synchronizes.
     /// </summary>
     public sealed class SyncDomainInfo
     {

@@ -1,11 +1,11 @@
-// Working replacement of the framework, written from what src/ calls.
+// Working replacement of the framework.
 using System;
 using System.Collections.Generic;
 
 namespace NationalInstruments.InstrumentFramework.Internal
 {
     /// <summary>
-    /// A first-in first-out queue of sequences, run only when its caller asks, on the caller's thread.
+    /// A first-in first-out queue of sequences, run when its caller asks.
     /// </summary>
     public sealed class SynchronousWorkSequencer : IWorkSequencer
     {
