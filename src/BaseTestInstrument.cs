@@ -159,7 +159,7 @@ namespace NationalInstruments.InstrumentFramework.Tests.TestUtilities.Internal
             List<IDeviceCreationInformation> deviceCreationInformationList = new List<IDeviceCreationInformation>();
 
             var devices = deviceNames
-                .Zip(productIdentifiers, (t, c) => new { DeviceName = t, ProductIdentifier = c });
+                .Zip(productIdentifiers, (deviceName, productIdentifier) => new { DeviceName = deviceName, ProductIdentifier = productIdentifier });
 
             if (createSimulatedDevice)
             {
