@@ -1,5 +1,4 @@
 using System;
-using NationalInstruments.InstrumentFramework.Tests.TestUtilities.Internal;
 
 namespace NationalInstruments.InstrumentFramework.Tests.TestUtilities.Internal
 {
